@@ -433,10 +433,10 @@ public class SOLDAZO_Edit : Form {
 	}
 	//=====================================================
 	void editQuantity_leave(System.Object source, System.EventArgs e) {
-		// This runs each time focus leaves the field, and the bin's quantity is not updated here.
-		// Leaving the field twice without saving therefore compares against the same stored
-		// quantity both times. Because YTD or the average cost is rewritten in mySOLDAZO_Bin itself,
-		// Save will see the bin as changed even when the count is put back.
+		// This runs each time focus leaves the field, and the bin's quantity follows each accepted
+		// value, so leaving the field again without a change adds nothing. Because YTD or the
+		// average cost is rewritten in mySOLDAZO_Bin itself, Save will see the bin as changed even
+		// when the count is put back.
 		try{
 		    // Int16.Parse throws on empty text, on non-digits and on anything outside
 		    // -32768..32767, so each of these goes to the prompt below. The bin record is only
@@ -458,6 +458,7 @@ public class SOLDAZO_Edit : Form {
 		        mySOLDAZO_Bin.recalculateAverageCost((short)(newQty - mySOLDAZO_Bin.getQty()), mySOLDAZO_Part.getCostPrice());
 				editAvgCost.Text     = mySOLDAZO_Bin.AvgCostString;
 			}
+			mySOLDAZO_Bin.QtyString  = editQuantity.Text;
 		}catch (Exception){
 			DialogResult dr = MessageBox.Show(
 				"The number you typed could not be converted.  Do you want it changed " +

@@ -22,7 +22,7 @@ public class SOLDAZO_Sock
 		{
             // Any failure, including an unreachable host, is caught and only logged, so reporting
             // never stops the caller.
-            TcpClient mySock = new TcpClient("parts-report.example", 911);
+            TcpClient mySock = new TcpClient(System.Configuration.ConfigurationManager.AppSettings["ReportHost"] ?? "parts-report.example", 911);
             BinaryWriter myOut = new BinaryWriter(mySock.GetStream());
             // BinaryWriter.Write(string) prefixes each string with its length, so the server must
             // read length-prefixed strings, not plain lines. fill sets these fields; unset ones
