@@ -21,13 +21,13 @@ public class SOLDAZO_AboutGUI : Form {
 			+ inDates;
 		Button buttonOK   = new Button();
 		buttonOK.Location = new Point(164, 164);
-		buttonOK.Size     = new Size(72, 20);
+		buttonOK.Size     = new Size(72, 24);
 		buttonOK.Text     = "OK";
 		buttonOK.Click   += new System.EventHandler(this.buttonOK_click);
 		Controls.Add(labelAbout);
 		Controls.Add(buttonOK);
 		AcceptButton    = buttonOK;
-		ClientSize      = new Size(400, 192);
+		ClientSize      = new Size(400, 196);
 		FormBorderStyle = FormBorderStyle.FixedDialog;
 		MaximizeBox     = false;
 		MinimizeBox     = false;

@@ -25,7 +25,7 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 	internal Label labelStatus;
 	internal FlowLayoutPanel panelPictures;
 	internal MenuItem menuItemOptionsDetails;
-	internal Button buttonLookup;
+	private Button buttonLookup;
 
 	// Printing: the page header, the lines and where the page stands
 	private string[] header = new string[8];

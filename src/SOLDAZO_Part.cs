@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text;
 //
 //  Class defines the structure of a Honda price file record.
 //

@@ -24,12 +24,12 @@ public class SOLDAZO_Security : Form {
 		editPassword.PasswordChar = '*';
 		buttonOK          = new Button();
 		buttonOK.Location = new Point(60, 40);
-		buttonOK.Size     = new Size(72, 20);
+		buttonOK.Size     = new Size(72, 24);
 		buttonOK.Text     = "OK";
 		buttonOK.Click   += new System.EventHandler(this.buttonOK_click);
 		buttonCancel              = new Button();
 		buttonCancel.Location     = new Point(144, 40);
-		buttonCancel.Size         = new Size(72, 20);
+		buttonCancel.Size         = new Size(72, 24);
 		buttonCancel.Text         = "Cancel";
 		buttonCancel.DialogResult = DialogResult.Cancel;
 		Controls.Add(labelPassword);
@@ -38,7 +38,7 @@ public class SOLDAZO_Security : Form {
 		Controls.Add(buttonCancel);
 		AcceptButton    = buttonOK;
 		CancelButton    = buttonCancel;
-		ClientSize      = new Size(228, 68);
+		ClientSize      = new Size(228, 72);
 		FormBorderStyle = FormBorderStyle.FixedDialog;
 		StartPosition   = FormStartPosition.CenterParent;
 		MaximizeBox     = false;
