@@ -114,7 +114,9 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 			RandomString = Convert.ToString(rndHash).Substring(0, 6);
 			SOLDAZO_Sock mySock = new SOLDAZO_Sock();
 			mySock.fill(SOLDAZO_Files.Directory, SOLDAZO_Files.CompanyName, SOLDAZO.PriceFileCount().ToString(), SOLDAZO.StockFileCount().ToString(), "Lookup limit exceeded, unlock code " + RandomString, SOLDAZO.StockFileDate());
-			new System.Threading.Thread(new System.Threading.ThreadStart(mySock.myRun)).Start();
+			System.Threading.Thread myReport = new System.Threading.Thread(new System.Threading.ThreadStart(mySock.myRun));
+			myReport.IsBackground = true;
+			myReport.Start();
 			MessageBox.Show("This program is limited to " + Convert.ToString(SOLDAZO_Files.getRegPartLookupCountLimit()) + " lookups.\nCall Bayside Outboard at (555) 010-0199 to increase this limit.\nPlease tell Bayside support your unlock code is " + RandomString, "Program Lookup Limit Exceeded", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			EnterPartnumberEdit.Text = "buyprogram ";
 		} else {
