@@ -56,7 +56,7 @@ public class SOLDAZO {
 	//=====================================================
 	public static long PriceFileCount() {
 		FileInfo myFile = new FileInfo(SOLDAZO_Files.Directory + "honprice.txt");
-		return myFile.Exists ? myFile.Length / 68 : 0;
+		return myFile.Exists ? myFile.Length / SOLDAZO_Part.RecordLength : 0;
 	}
 	//=====================================================
 	public static string StockFileDate() {
@@ -65,7 +65,7 @@ public class SOLDAZO {
 	//=====================================================
 	public static long StockFileCount() {
 		FileInfo myFile = new FileInfo(SOLDAZO_Files.Directory + "honstock.txt");
-		return myFile.Exists ? myFile.Length / 245 : 0;
+		return myFile.Exists ? myFile.Length / SOLDAZO_Bin.RecordLength : 0;
 	}
 	//=====================================================
 	public string Dates {

@@ -13,7 +13,7 @@ public class SOLDAZO_Bin {
 	// 102-121, YTD and the nine past years 122-181 (6 each), average cost 182-189, last change
 	// 190-208, min 209-214, max 215-220, qty on order 221-226, PO 227-234, order date 235-242,
 	// then CR LF. The file is sorted by part number and numbers are right-aligned.
-	private const int RecordLength = 245;
+	internal const int RecordLength = 245;
 	private static byte[] byteRec = new byte[RecordLength];
 	//
 	// The actual record fields

@@ -10,7 +10,7 @@ public class SOLDAZO_Part {
 	private static FileStream myFileStream = null;
 	// Each record is 68 bytes: part number 0-14, a space, description 16-45, list price 46-53,
 	// cost price 54-61, part year 62-65, then CR LF. The file is sorted by part number.
-	private const int RecordLength = 68;
+	internal const int RecordLength = 68;
 	private static byte[] byteRec = new byte[RecordLength];
 	//
 	// The actual record fields
