@@ -434,7 +434,7 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
 		try {
 			System.Diagnostics.Process.Start("http://www.bayside-outboard.example");
-		} catch (IOException) {
+		} catch (System.ComponentModel.Win32Exception) {
 			System.Console.Out.WriteLine("IOException running browser");
 		}
 	}
@@ -444,7 +444,7 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
 		try {
 			System.Diagnostics.Process.Start("http://www.bayside-support.example");
-		} catch (IOException) {
+		} catch (System.ComponentModel.Win32Exception) {
 			System.Console.Out.WriteLine("IOException running browser");
 		}
 	}
@@ -454,7 +454,7 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
 		try {
 			System.Diagnostics.Process.Start("http://www.bayside-support.example/honwin");
-		} catch (IOException) {
+		} catch (System.ComponentModel.Win32Exception) {
 			System.Console.Out.WriteLine("IOException running browser");
 		}
 	}

@@ -136,6 +136,11 @@ public class SOLDAZO_MainTest : SOLDAZO_TestBase {
 		SOLDAZO_AboutGUI myAbout = openForm<SOLDAZO_AboutGUI>();
 		Assert.StartsWith("Honda Inventory Program", myAbout.labelAbout.Text);
 		Assert.Contains("Price Count: 12", myAbout.labelAbout.Text);
+		// The web links leave the program running when no browser can be started.
+		Call("menuItemHelpHugWeb_click");
+		Call("menuItemHelpSeldelin_click");
+		Call("menuItemHelpHug911Updates_Click");
+		Assert.False(myGUI.IsDisposed);
 	}
 
 	[Fact]
