@@ -21,8 +21,8 @@ public class SOLDAZO {
 	//=====================================================
 	public ArrayList lookup(string inPartnumber, string inCommand) {
 		// "=" goes to the first part not below inPartnumber, "+" and "-" move 100 records, "++"
-		// and "--" 1000, and any other command stays where it is. The parts from 100 records
-		// before the position to 100 after it are returned.
+		// and "--" 1000, and any other command stays where it is. As many parts after the position
+		// as before it are returned, up to 100 on each side, so the position is the middle row.
 		ArrayList myVector = new ArrayList();
 		SOLDAZO_Part.openFile();
 		long myCount = SOLDAZO_Part.NumRecords();
@@ -41,7 +41,8 @@ public class SOLDAZO {
 			myPosition -= 1000;
 		}
 		myPosition = Math.Max(0, Math.Min(myPosition, myCount - 1));
-		for (long i = Math.Max(0, myPosition - 100); i <= Math.Min(myCount - 1, myPosition + 100); i++) {
+		long myRadius = Math.Min(100, Math.Min(myPosition, myCount - 1 - myPosition));
+		for (long i = myPosition - myRadius; i <= myPosition + myRadius; i++) {
 			SOLDAZO_Part myPart = new SOLDAZO_Part();
 			SOLDAZO_Part.getPart(myPart, i);
 			myVector.Add(myPart);

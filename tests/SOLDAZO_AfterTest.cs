@@ -48,7 +48,7 @@ public class SOLDAZO_AfterTest : SOLDAZO_TestBase {
 	[Fact]
 	public void AftermarketPartsOfTheSelectedPart() {
 		Enter("98079");
-		myGUI.DataDisplayListbox.SelectedIndex = 11;
+		myGUI.DataDisplayListbox.SelectedIndex = 0;
 		Call("menuItemAfterParts_click");
 		Assert.Equal("Aftermarket Lookup", myGUI.HeaderListbox.Items[2]);
 		Assert.Equal("PART-NUMBER     COMPANY... LINE................    COST", myGUI.HeaderListbox.Items[0]);

@@ -107,7 +107,7 @@ public class SOLDAZO_EditTest : SOLDAZO_TestBase {
 		Call(edit(3), "buttonDelete_click");
 		Assert.Equal(11, Lines("honprice.txt").Length);
 		Assert.StartsWith("16700-ZW9-003", Row(3));
-		Assert.Equal(11, myGUI.DataDisplayListbox.Items.Count);
+		Assert.Equal(7, myGUI.DataDisplayListbox.Items.Count);
 	}
 
 	[Fact]

@@ -12,7 +12,7 @@ public class SOLDAZO_LicenceTest : SOLDAZO_TestBase {
 	public void LookupsStopAtTheLimitUntilUnlocked() {
 		setReg("PartLookupCount", 49);
 		Enter("15400");
-		Assert.Equal(12, myGUI.DataDisplayListbox.Items.Count);
+		Assert.Equal(7, myGUI.DataDisplayListbox.Items.Count);
 		string myCode = myGUI.RandomString;
 		Answer("OK");
 		Enter("19210");

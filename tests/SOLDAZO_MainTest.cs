@@ -18,7 +18,7 @@ public class SOLDAZO_MainTest : SOLDAZO_TestBase {
 		myGUI.Show();
 		myGUI.EnterPartnumberEdit.Text = "15400";
 		((Button) myGUI.AcceptButton).PerformClick();
-		Assert.Equal(12, myGUI.DataDisplayListbox.Items.Count);
+		Assert.Equal(7, myGUI.DataDisplayListbox.Items.Count);
 		Assert.Equal("15400-PLM-A02   FILTER, OIL                       9.85 B03     24 FAST MOVER  40", Row(3));
 		// A part with no stock record has blank stock columns.
 		Assert.Equal("16700-ZW9-003   PUMP ASSY., FUEL                118.20", Row(4).TrimEnd());
@@ -32,11 +32,14 @@ public class SOLDAZO_MainTest : SOLDAZO_TestBase {
 		Assert.Equal(201, myGUI.DataDisplayListbox.Items.Count);
 		Assert.StartsWith("98079-55846", Row(100));
 		Assert.Equal(100, myGUI.DataDisplayListbox.SelectedIndex);
+		// Near either end of the file the looked-up part is still the middle row, and selected.
 		Enter("+");
-		Assert.StartsWith("A0099", Row(100));
-		Enter("++");
 		Assert.Equal(101, myGUI.DataDisplayListbox.Items.Count);
-		Assert.StartsWith("A0149", Row(100));
+		Assert.StartsWith("A0099", Row(50));
+		Assert.Equal(50, myGUI.DataDisplayListbox.SelectedIndex);
+		Enter("++");
+		Assert.StartsWith("A0149", Row(0));
+		Assert.Single(myGUI.DataDisplayListbox.Items);
 		Enter("--");
 		Assert.StartsWith("00000", Row(0));
 		Enter("-");
@@ -45,6 +48,10 @@ public class SOLDAZO_MainTest : SOLDAZO_TestBase {
 		Assert.StartsWith("98079-55846", Row(100));
 		Enter("?");
 		Assert.Equal("98079-55846    ", myGUI.EnterPartnumberEdit.Text);
+		Enter("00060-TEST-000");
+		Assert.Equal(121, myGUI.DataDisplayListbox.Items.Count);
+		Assert.StartsWith("00060", Row(60));
+		Assert.Equal(60, myGUI.DataDisplayListbox.SelectedIndex);
 	}
 
 	[Fact]
@@ -72,7 +79,7 @@ public class SOLDAZO_MainTest : SOLDAZO_TestBase {
 		Assert.Equal(myGUI.HeaderListbox.Items[0], myLines[7]);
 		Assert.Equal("----------- ", myLines[8].Substring(0, 12));
 		Assert.Equal(Row(3), myLines[12]);
-		Assert.Equal(21, myLines.Length);
+		Assert.Equal(16, myLines.Length);
 	}
 
 	[Fact]
@@ -83,11 +90,11 @@ public class SOLDAZO_MainTest : SOLDAZO_TestBase {
 		string[] myLines = Lines("SOLDAZO_PICK.TXT");
 		Assert.Equal(myGUI.HeaderListbox.Items[0], myLines[0]);
 		Assert.Equal(Row(0), myLines[2]);
-		Assert.Equal(new string[] { Row(11), "" }, new string[] { myLines[13], myLines[14] });
+		Assert.Equal(new string[] { Row(6), "" }, new string[] { myLines[8], myLines[9] });
 		Call("menuItemFileExportPickList_click");
 		Answer("No");
 		Call("menuItemFileStartPickList_click");
-		Assert.Equal(15, Lines("SOLDAZO_PICK.TXT").Length);
+		Assert.Equal(10, Lines("SOLDAZO_PICK.TXT").Length);
 	}
 
 	[Fact]
