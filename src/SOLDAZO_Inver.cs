@@ -258,6 +258,12 @@ internal class SOLDAZO_Inver
         System.Array.Sort(sortA, c);
         progress.Value = 1;
         createFile();
+        // createFile has told the user when the file could not be made, and left it as it was
+        if (!myFileStream.CanWrite)
+		{
+            progress.Dispose();
+            return;
+        }
         for (i = 0; i < number_of_records; i++)
 		{
             progress.step();
@@ -265,15 +271,15 @@ internal class SOLDAZO_Inver
             try
 			{
                 // The first record is always written. Each later one is written only when
-                // Hug.ASCIICompare over the given range finds it differs from its predecessor, so
-                // adjacent duplicates collapse to one and the file can shrink.
+                // Hug.ASCIICompare over its part number, company and line finds it differs from its
+                // predecessor, so adjacent duplicates collapse to one and the file can shrink.
                 if (i == 0)
 				{
                     myFileStream.Write(sortA[i], 0, RecordLength);
                 }
 				else
 				{
-                    if (Hug.ASCIICompare(sortA[i], sortA[i - 1], 25, 15) != 0)
+                    if (Hug.ASCIICompare(sortA[i], sortA[i - 1], 47, 0) != 0)
 					{
                         myFileStream.Write(sortA[i], 0, RecordLength);
                     }
@@ -282,6 +288,8 @@ internal class SOLDAZO_Inver
 			catch (System.IO.IOException)
 			{
                 System.Console.Out.WriteLine("SOLDAZO_Inver Write error");
+                MessageBox.Show("The reverse aftermarket database could not be written.\r\nRun Update Aftermarket File again to make it anew.", "Aftermarket Database Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                break;
             }
         }
         progress.Dispose(); //Destroy now

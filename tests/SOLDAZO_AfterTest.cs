@@ -135,13 +135,15 @@ public class SOLDAZO_AfterTest : SOLDAZO_TestBase {
 	[Fact]
 	public void InverSortOrdersByLineThenCompanyAndCollapsesDuplicates() {
 		File.WriteAllText(myDirectory + "honinver.txt", String.Join("\r\n", new string[] {
-			record("P1", "SIERRA", "L1", "1.00"), record("P4", "NGK", "L0", "4.00"),
-			record("P2", "SIERRA", "L1", "2.00"), record("P3", "ACME", "L1", "3.00") }) + "\r\n");
+			record("P2", "SIERRA", "L1", "1.00"), record("P4", "NGK", "L0", "4.00"),
+			record("P2", "SIERRA", "L1", "2.00"), record("P1", "SIERRA", "L1", "2.00"),
+			record("P3", "ACME", "L1", "3.00") }) + "\r\n");
 		SOLDAZO_Inver.setFileName(myDirectory + "honinver.txt");
 		SOLDAZO_Inver.openFile();
 		SOLDAZO_Inver.sortParts();
 		SOLDAZO_Inver.closeFile();
-		Assert.Equal(new string[] { "NGK....... L0", "ACME...... L1", "SIERRA.... L1" },
-			Array.ConvertAll(Lines("honinver.txt"), delegate(string inLine) { return inLine.Substring(16, 13); }));
+		// Records of one line and company that differ in part number are both kept.
+		Assert.Equal(new string[] { "P4", "P3", "P1", "P2" },
+			Array.ConvertAll(Lines("honinver.txt"), delegate(string inLine) { return inLine.Substring(0, 2); }));
 	}
 }
