@@ -219,8 +219,7 @@ public class SOLDAZO_Edit : Form {
 	}
 	//=====================================================
 	protected override void Dispose (bool disposing){
-		// Dispose(true) is passed to the base class even when disposing is false.
-		base.Dispose(true);
+		base.Dispose(disposing);
 		// Release the designer-generated resources
 		if (disposing && components != null)
 			components.Dispose();

@@ -160,8 +160,10 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 				outReportFile.WriteLine(DataDisplayListbox.Items[i]);
 			}
 			outReportFile.Close();
-		} catch (IOException) {
+		} catch (IOException ex) {
 			System.Console.Out.WriteLine("WinIOException creating SOLDAZO_out.txt");
+			MessageBox.Show(this, ex.Message, "Export Exception");
+			return;
 		}
 
 		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
@@ -204,8 +206,9 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 				outReportFile.WriteLine();
 				outReportFile.Close();
 			}
-		} catch (IOException) {
+		} catch (IOException ex) {
 			System.Console.Out.WriteLine("WinIOException creating SOLDAZO_pick.txt");
+			MessageBox.Show(this, ex.Message, "Pick List Exception");
 		}
 	}
 

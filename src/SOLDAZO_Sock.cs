@@ -18,11 +18,12 @@ public class SOLDAZO_Sock
     //
     public void myRun()
 	{
+        TcpClient mySock = null;
         try
 		{
             // Any failure, including an unreachable host, is caught and only logged, so reporting
             // never stops the caller.
-            TcpClient mySock = new TcpClient(System.Configuration.ConfigurationManager.AppSettings["ReportHost"] ?? "parts-report.example", 911);
+            mySock = new TcpClient(System.Configuration.ConfigurationManager.AppSettings["ReportHost"] ?? "parts-report.example", 911);
             BinaryWriter myOut = new BinaryWriter(mySock.GetStream());
             // BinaryWriter.Write(string) prefixes each string with its length, so the server must
             // read length-prefixed strings, not plain lines. fill sets these fields; unset ones
@@ -37,11 +38,15 @@ public class SOLDAZO_Sock
             myOut.Write("Reason:      " + myReason + "\r\n");
             myOut.Write("BinSave:     " + myBinString + "\r\n");
             myOut.Write("\r\n");
-            mySock.Close();
         }
 		catch (System.Exception e)
 		{
             System.Console.Out.WriteLine("UnknownHostException: " + e.Message + "");
+        }
+        finally
+		{
+            if (mySock != null)
+                mySock.Close();
         }
         // nothing we can fix, so just exit.
     }
