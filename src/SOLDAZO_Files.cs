@@ -17,7 +17,7 @@ public class SOLDAZO_Files {
 		return myValue;
 	}
 	//=====================================================
-	private static void setReg(string inName, object inValue) {
+	internal static void setReg(string inName, object inValue) {
 		RegistryKey myKey = Registry.CurrentUser.CreateSubKey(KeyName);
 		myKey.SetValue(inName, Convert.ToString(inValue));
 		myKey.Close();

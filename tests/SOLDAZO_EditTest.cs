@@ -112,8 +112,8 @@ public class SOLDAZO_EditTest : SOLDAZO_TestBase {
 
 	[Fact]
 	public void DeleteAsksForThePasswordWhenSecurityIsOn() {
-		setReg("Security", true);
-		setReg("Password", "SECRET");
+		SOLDAZO_Files.setReg("Security", true);
+		SOLDAZO_Files.setReg("Password", "SECRET");
 		Answer("=WRONG", "OK");
 		Call(edit(3), "buttonDelete_click");
 		Assert.Equal(new string[] { "Security", "Security" }, myDialogs.ToArray());

@@ -10,7 +10,7 @@ public class SOLDAZO_LicenceTest : SOLDAZO_TestBase {
 
 	[Fact]
 	public void LookupsStopAtTheLimitUntilUnlocked() {
-		setReg("PartLookupCount", 49);
+		SOLDAZO_Files.setReg("PartLookupCount", 49);
 		Enter("15400");
 		Assert.Equal(7, myGUI.DataDisplayListbox.Items.Count);
 		string myCode = myGUI.RandomString;
@@ -31,12 +31,12 @@ public class SOLDAZO_LicenceTest : SOLDAZO_TestBase {
 		Assert.True(SOLDAZO_Files.lookupExceeded());
 		// 50 more lookups from the current count, then unlimited
 		SOLDAZO_Files.unlock50();
-		setReg("PartLookupCount", 99);
+		SOLDAZO_Files.setReg("PartLookupCount", 99);
 		Assert.False(SOLDAZO_Files.lookupExceeded());
 		Enter("19210");
 		Assert.True(SOLDAZO_Files.lookupExceeded());
 		SOLDAZO_Files.unlock();
-		setReg("PartLookupCount", 100000);
+		SOLDAZO_Files.setReg("PartLookupCount", 100000);
 		Assert.False(SOLDAZO_Files.lookupExceeded());
 	}
 
@@ -48,18 +48,18 @@ public class SOLDAZO_LicenceTest : SOLDAZO_TestBase {
 		Assert.Equal("15400-PLM-A02", myGUI.panelPictures.Controls[0].Text);
 		Assert.IsType<PictureBox>(myGUI.panelPictures.Controls[1]);
 		Assert.Equal(2, myGUI.panelPictures.Controls.Count);
-		setReg("PictureCount", 50);
+		SOLDAZO_Files.setReg("PictureCount", 50);
 		Enter("15400");
 		Assert.False(myGUI.panelPictures.Visible);
 		Assert.Empty(myGUI.panelPictures.Controls);
 		SOLDAZO_Files.unlockPictures50();
 		Enter("15400");
 		Assert.True(myGUI.panelPictures.Visible);
-		setReg("PictureCount", 100);
+		SOLDAZO_Files.setReg("PictureCount", 100);
 		Enter("15400");
 		Assert.False(myGUI.panelPictures.Visible);
 		SOLDAZO_Files.unlockPictures();
-		setReg("PictureCount", 100000);
+		SOLDAZO_Files.setReg("PictureCount", 100000);
 		Enter("15400");
 		Assert.True(myGUI.panelPictures.Visible);
 	}
@@ -69,7 +69,7 @@ public class SOLDAZO_LicenceTest : SOLDAZO_TestBase {
 		// The test's own server stands at the ReportHost of the tests' App.config.
 		TcpListener myServer = new TcpListener(IPAddress.Loopback, 911);
 		myServer.Start();
-		setReg("PartLookupCount", 50);
+		SOLDAZO_Files.setReg("PartLookupCount", 50);
 		Answer("OK");
 		Enter("15400");
 		Assert.True(myServer.Server.Poll(10000000, SelectMode.SelectRead));

@@ -117,12 +117,6 @@ public class SOLDAZO_TestBase : IDisposable {
 		Call("myLookupMethod");
 	}
 
-	protected static void setReg(string inName, object inValue) {
-		RegistryKey myKey = Registry.CurrentUser.CreateSubKey(SOLDAZO_Files.KeyName);
-		myKey.SetValue(inName, Convert.ToString(inValue));
-		myKey.Close();
-	}
-
 	//
 	// Adds parts that sort before and after the sample parts, so that 98079-55846 stands at
 	// record 161 of 312.
