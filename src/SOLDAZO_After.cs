@@ -287,10 +287,10 @@ internal class SOLDAZO_After
         // setters normalize company, line and cost, but the part number keeps all 15 characters,
         // padding included.
         str = ascii.GetString(byteRec, 0, RecordLength);
-        inPartBuf.setPartNumber(str.Substring(0, (15) - (0)));
-        inPartBuf.setCompany(str.Substring(16, (26) - (16)));
-        inPartBuf.setLine(str.Substring(27, (47) - (27)));
-        inPartBuf.setCost(str.Substring(47, (54) - (47)));
+        inPartBuf.setPartNumber(str.Substring(0, 15));
+        inPartBuf.setCompany(str.Substring(16, 10));
+        inPartBuf.setLine(str.Substring(27, 20));
+        inPartBuf.setCost(str.Substring(47, 7));
     }
 
     // Reads the part number from the record database
@@ -317,12 +317,12 @@ internal class SOLDAZO_After
             // the part number is stored as given and must have at least 15 characters. Longer
             // values are cut to the field width; shorter ones make Write throw ArgumentException,
             // which this catch does not handle.
-            myFileStream.Write(ascii.GetBytes((inPartBuf.getPartNumber()).ToString()), 0, 15);
+            myFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber()), 0, 15);
             myFileStream.Write(ascii.GetBytes(" "), 0, 1);
-            myFileStream.Write(ascii.GetBytes((inPartBuf.getCompany()).ToString()), 0, 10);
+            myFileStream.Write(ascii.GetBytes(inPartBuf.getCompany()), 0, 10);
             myFileStream.Write(ascii.GetBytes(" "), 0, 1);
-            myFileStream.Write(ascii.GetBytes((inPartBuf.getLine()).ToString()), 0, 20);
-            myFileStream.Write(ascii.GetBytes((inPartBuf.getCost()).ToString()), 0, 7);
+            myFileStream.Write(ascii.GetBytes(inPartBuf.getLine()), 0, 20);
+            myFileStream.Write(ascii.GetBytes(inPartBuf.getCost()), 0, 7);
             myFileStream.Write(ascii.GetBytes("\r"), 0, 1);
             myFileStream.Write(ascii.GetBytes("\n"), 0, 1);
         }
@@ -452,7 +452,7 @@ internal class SOLDAZO_After
     public virtual void setLine(String inLine)
 	{
         // Always exactly 20 characters, padded with spaces or cut.
-        Line = inLine.Trim().PadRight(20).Substring(0, (20) - (0));
+        Line = inLine.Trim().PadRight(20).Substring(0, 20);
     }
 
     //

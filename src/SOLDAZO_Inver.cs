@@ -174,8 +174,8 @@ internal class SOLDAZO_Inver
         }
         // Company and cost are read but discarded, and the line is kept untrimmed.
         str = ascii.GetString(byteRec, 0, RecordLength);
-        inPartBuf.setPartNumber(str.Substring(0, (15) - (0)));
-        inPartBuf.setLine(str.Substring(27, (47) - (27)));
+        inPartBuf.setPartNumber(str.Substring(0, 15));
+        inPartBuf.setLine(str.Substring(27, 20));
     }
 
     //
@@ -188,12 +188,12 @@ internal class SOLDAZO_Inver
             // Takes an aftermarket record and writes the full aftermarket layout, company and cost
             // included, so index entries come straight from price records. The field length rules
             // of SOLDAZO_After.WriteAfter apply.
-            myFileStream.Write(ascii.GetBytes((inPartBuf.getPartNumber()).ToString()), 0, 15);
+            myFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber()), 0, 15);
             myFileStream.Write(ascii.GetBytes(" "), 0, 1);
-            myFileStream.Write(ascii.GetBytes((inPartBuf.getCompany()).ToString()), 0, 10);
+            myFileStream.Write(ascii.GetBytes(inPartBuf.getCompany()), 0, 10);
             myFileStream.Write(ascii.GetBytes(" "), 0, 1);
-            myFileStream.Write(ascii.GetBytes((inPartBuf.getLine()).ToString()), 0, 20);
-            myFileStream.Write(ascii.GetBytes((inPartBuf.getCost()).ToString()), 0, 7);
+            myFileStream.Write(ascii.GetBytes(inPartBuf.getLine()), 0, 20);
+            myFileStream.Write(ascii.GetBytes(inPartBuf.getCost()), 0, 7);
             myFileStream.Write(ascii.GetBytes("\r"), 0, 1);
             myFileStream.Write(ascii.GetBytes("\n"), 0, 1);
         }
