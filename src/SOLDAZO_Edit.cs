@@ -104,8 +104,7 @@ public class SOLDAZO_Edit : Form {
 		populateGUIFromPart(inSOLDAZO_Part);
 	
 		// get the current year
-		DateTime now         = System.DateTime.Now;
-		int      thisYear    = now.Year;
+		int      thisYear    = DateTime.Now.Year;
 
 		// Label n shows the current year minus n, so in 2024 Y1 reads 2023 and Y9 reads 2015. This
 		// matches getYearString(1..9), where index 0 is YTD.
@@ -409,8 +408,6 @@ public class SOLDAZO_Edit : Form {
 			"Year History", 
 			MessageBoxButtons.OK, 
 			MessageBoxIcon.Information);
-	
-		return;
 	}
 	//=====================================================
 	string maxLength(string inStr, int inMax){

@@ -166,7 +166,6 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 			return;
 		}
 
-		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
 		try {
 			System.Diagnostics.Process.Start("notepad.exe", SOLDAZO_Files.Directory + "SOLDAZO_out.txt");
 		} catch (IOException) {
@@ -176,7 +175,6 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 
 
 	private void menuItemFileExportPickList_click(object source, System.EventArgs e) {
-		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
 		try {
 			System.Diagnostics.Process.Start("notepad.exe", SOLDAZO_Files.Directory + "SOLDAZO_PICK.TXT");
 		} catch (IOException) {
@@ -434,7 +432,6 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 
 
 	private void menuItemHelpHugWeb_click(object source, System.EventArgs e) {
-		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
 		try {
 			System.Diagnostics.Process.Start("http://www.bayside-outboard.example");
 		} catch (System.ComponentModel.Win32Exception) {
@@ -444,7 +441,6 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 
 
 	private void menuItemHelpSeldelin_click(object source, System.EventArgs e) {
-		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
 		try {
 			System.Diagnostics.Process.Start("http://www.bayside-support.example");
 		} catch (System.ComponentModel.Win32Exception) {
@@ -454,7 +450,6 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 
 
 	private void menuItemHelpHug911Updates_Click(object sender, System.EventArgs e) {
-		System.Diagnostics.Process p = System.Diagnostics.Process.GetCurrentProcess();
 		try {
 			System.Diagnostics.Process.Start("http://www.bayside-support.example/honwin");
 		} catch (System.ComponentModel.Win32Exception) {

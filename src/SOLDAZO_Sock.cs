@@ -41,7 +41,7 @@ public class SOLDAZO_Sock
         }
 		catch (System.Exception e)
 		{
-            System.Console.Out.WriteLine("UnknownHostException: " + e.Message + "");
+            System.Console.Out.WriteLine("UnknownHostException: " + e.Message);
         }
         finally
 		{
