@@ -93,7 +93,7 @@ internal class SOLDAZO_After
         }
     }
     //
-    // Searches the aftermarket database with a specific ninja number
+    // Searches the aftermarket database for a specific part number
     //
     public static bool getAfter(SOLDAZO_After inAfter, ArrayList inVector)
 	{

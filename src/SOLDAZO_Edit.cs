@@ -262,8 +262,8 @@ public class SOLDAZO_Edit : Form {
 		if (SOLDAZO_Files.getSecurityBool()){
 			// When security is on, the password dialog must return OK before any confirmation or
 			// delete happens. Cancel or a wrong entry returns with nothing changed.
-			SOLDAZO_Security f2   = new SOLDAZO_Security(SOLDAZO_Files.Password);
-			if(f2.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+			SOLDAZO_Security mySecurity = new SOLDAZO_Security(SOLDAZO_Files.Password);
+			if(mySecurity.ShowDialog() != System.Windows.Forms.DialogResult.OK)
 				return;
 		}
 

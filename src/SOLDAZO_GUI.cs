@@ -248,12 +248,12 @@ public partial class SOLDAZO_GUI : System.Windows.Forms.Form {
 			if (myLine.Trim().Length == 0) {
 				continue;
 			}
-			string str = myLine.PadRight(54);
+			string myRecord = myLine.PadRight(54);
 			SOLDAZO_After myAfter = new SOLDAZO_After();
-			myAfter.setPartNumber(str.Substring(0, 15));
-			myAfter.setCompany(str.Substring(16, 10));
-			myAfter.setLine(str.Substring(27, 20));
-			myAfter.setCost(str.Substring(47, 7));
+			myAfter.setPartNumber(myRecord.Substring(0, 15));
+			myAfter.setCompany(myRecord.Substring(16, 10));
+			myAfter.setLine(myRecord.Substring(27, 20));
+			myAfter.setCost(myRecord.Substring(47, 7));
 			if (!SOLDAZO_After.dupAfter(myAfter, myCount)) {
 				SOLDAZO_After.addPart(myAfter);
 				myAdded++;
